@@ -1,0 +1,33 @@
+using UnityEngine;
+
+public class SoundBackground : MonoBehaviour {
+	public AudioSource source;
+	private bool checkPlay;
+	void Awake(){
+		// Survives scene loads, so any copy placed in a later scene adds another player.
+		DontDestroyOnLoad(gameObject);
+	}
+	// Use this for initialization
+	void Start () {
+		if(PlayerPrefs.GetInt("Sound") == 0){
+			source.Play();
+		}
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// Sound 0 resumes and 1 pauses. checkPlay keeps each call from repeating every frame.
+		if(PlayerPrefs.GetInt("Sound") == 0 && !checkPlay){
+			if(audio!=null){
+				audio.Play();
+			}
+			checkPlay = true;
+		}
+		if(PlayerPrefs.GetInt("Sound") == 1 && checkPlay){
+			if(audio!=null){
+				audio.Pause();
+			}
+			checkPlay = false;
+		}
+	}
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class TermsOfUse : MonoBehaviour {
+	public bool ok;
+	public GameObject exitDialog;
+	public string url;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	
+	void OnMouseUpAsButton(){
+			// When ok is set, the Intro scene loads; otherwise url opens.
+			if(ok){
+				Application.LoadLevel("Intro");
+			}else{
+				Application.OpenURL(url);
+			}
+	}
+}
