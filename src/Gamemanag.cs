@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 public class Gamemanag : MonoBehaviour {
 
@@ -31,6 +32,15 @@ public class Gamemanag : MonoBehaviour {
 			if(other != null){
 				other.SetActive (true);		
 			}
+		}
+	}
+
+	IEnumerator showadmob(){
+		paraGlobal.NADMOB++;
+		yield return new WaitForSeconds (1f);
+		Admob.showBanner();
+		if(other != null){
+			other.SetActive (true);
 		}
 	}
 

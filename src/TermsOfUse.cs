@@ -17,6 +17,7 @@ public class TermsOfUse : MonoBehaviour {
 	void OnMouseUpAsButton(){
 			// When ok is set, the Intro scene loads; otherwise url opens.
 			if(ok){
+				PlayerPrefs.SetInt("CheckTermsOfUse",1);
 				Application.LoadLevel("Intro");
 			}else{
 				Application.OpenURL(url);

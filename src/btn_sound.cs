@@ -37,5 +37,6 @@ public class btn_sound : MonoBehaviour {
            
 
         }
+        PlayerPrefs.SetInt("Sound", paraGlobal.sound ? 0 : 1);
 	}
 }
