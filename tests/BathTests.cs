@@ -20,7 +20,7 @@ public class BathTests : Scene
 		}
 		pet = obj("pet").transform;
 		pet.position = new Vector3(0, 2, 0);
-		Host.frame(0.25f);
+		frame();
 	}
 
 	void only(int tool, int hintStyle)
@@ -50,7 +50,7 @@ public class BathTests : Scene
 		bath();
 		xanuoc shower = add<xanuoc>();
 		shower.pos = pet;
-		Host.frame(0.25f);
+		frame();
 		hinted(1, pet.position);
 		Host.click(shower.gameObject);
 		Assert.False(hints[1].activeSelf);
@@ -80,9 +80,8 @@ public class BathTests : Scene
 		m.tag = "meo";
 		m.anni = new Animator[4];
 		m.ob = new GameObject[5];
-		for (int i = 0; i < 5; i++) m.ob[i] = obj("ob" + i);
+		for (int i = 0; i < 5; i++) m.ob[i] = hidden("ob" + i);
 		for (int i = 0; i < 4; i++) (m.anni[i] = obj("anim" + i).AddComponent<Animator>()).enabled = false;
-		foreach (GameObject g in m.ob) g.SetActive(false);
 		on<ItemCarry>(obj("tool")).id = id;
 		enter(m, GameObject.Find("tool").GetComponent<ItemCarry>());
 		Assert.True(m.ob[id].activeSelf);
@@ -121,8 +120,7 @@ public class BathTests : Scene
 		luoc l = add<luoc>();
 		l.meo = pet;
 		l.gui1 = obj("gui1");
-		l.gui2 = obj("gui2");
-		l.gui2.SetActive(false);
+		l.gui2 = hidden("gui2");
 		l.gameObject.SendMessage("RunComple");
 		Host.run(2f);
 		Assert.False(l.gui1.activeSelf);
@@ -142,18 +140,17 @@ public class BathTests : Scene
 		keovao soap = on<keovao>(obj("soap"));
 		soap.daumeo = pet;
 		soap.pos = tools.pos[4];
-		soap.botxp = obj("bubbles");
-		soap.botxp.SetActive(false);
+		soap.botxp = hidden("bubbles");
 		soap.anni = obj("spray").AddComponent<Animator>();
 		soap.anni_xoa = obj("hands").AddComponent<Animator>();
-		Host.frame(0.25f);
+		frame();
 		Host.mouse(soap.gameObject, "OnMouseDown");
 		Assert.True(soap.botxp.activeSelf);
 		hinted(0, pet.position);
-		enter(soap, GameObject.Find("tool0").GetComponent<BoxCollider2D>());
+		enter(soap, tools.coli[0]);
 		Assert.Null(soap.anni.state);
-		GameObject.Find("tool1").tag = "meo";
-		enter(soap, GameObject.Find("tool1").GetComponent<BoxCollider2D>());
+		tools.coli[1].tag = "meo";
+		enter(soap, tools.coli[1]);
 		Assert.Equal("xitxp", soap.anni.state);
 		soap.gameObject.SendMessage("RunWhenComplete");
 		Assert.Equal("bantay", soap.anni_xoa.state);
@@ -173,7 +170,7 @@ public class BathTests : Scene
 		sponge.bungmeo = sponge.pos = pet;
 		sponge.botxp1 = obj("xp1");
 		sponge.botxp2 = obj("xp2");
-		Host.frame(0.25f);
+		frame();
 		Host.mouse(sponge.gameObject, "OnMouseDown");
 		Assert.False(sponge.botxp2.activeSelf);
 		hinted(0, pet.position);
@@ -206,8 +203,7 @@ public class BathTests : Scene
 		dryer.bungmeo = pet;
 		dryer.particle = obj("wind");
 		dryer.gui1 = obj("gui1");
-		dryer.gui2 = obj("gui2");
-		dryer.gui2.SetActive(false);
+		dryer.gui2 = hidden("gui2");
 		enter(dryer, touch);
 		Assert.Equal("maysay", dryer.anni.state);
 		Assert.True(sounds[1].isPlaying);

@@ -27,7 +27,7 @@ public class ChoreTests : Scene
 		basket.tag = "basket";
 		basket.star = clothes.vitri = basket.transform;
 		basket.quanao = clothes.gameObject; basket.ob = obj("folded"); basket.gui1 = obj("gui1"); basket.gui2 = obj("gui2");
-		Host.frame(0.25f);
+		frame();
 		Host.mouse(clothes.gameObject, "OnMouseDown");
 		hinted(0, basket.transform.position);
 		enter(basket, clothes);
@@ -45,12 +45,11 @@ public class ChoreTests : Scene
 		managers();
 		GM4 level = add<GM4>();
 		level.gui1 = obj("gui1");
-		level.gui2 = obj("gui2");
-		level.gui2.SetActive(false);
+		level.gui2 = hidden("gui2");
 		mu1 hat = add<mu1>(obj("hat"));
 		hat.tag = "hat";
 		hat.ob1 = obj("on"); hat.ob2 = obj("off"); hat.star = hat.transform;
-		Host.frame(0.25f);
+		frame();
 		for (int i = 0; i < hats; i++) enter(hat, hat);
 		Assert.Equal(hats, GM4.dem);
 		Host.run(5f);
@@ -65,8 +64,8 @@ public class ChoreTests : Scene
 		boxContainer box = add<boxContainer>();
 		greenbox bin = add<greenbox>(obj("bin"));
 		box.greenbox = box.vitri = bin.vitri = bin.transform;
-		box.ob = add<BoxCollider2D>(obj("finish")).gameObject;
-		box.ob.SetActive(false);
+		bin.transform.position = new Vector3(0, -3, 0);
+		box.ob = add<BoxCollider2D>(hidden("finish")).gameObject;
 		bin.cua1 = obj("open"); bin.cua2 = obj("shut");
 		bin.star = Host.prefab("star");
 		bin.rac = Host.prefab("rac");
@@ -75,8 +74,9 @@ public class ChoreTests : Scene
 		greenitem[] items = { add<greenitem>(sprite("can")), add<greenitem>(sprite("cup")) };
 		box.items = new GameObject[] { items[0].gameObject, items[1].gameObject };
 		foreach (greenitem g in items) g.tag = "greenitem";
-		Host.frame(0.25f);
+		frame();
 		Host.mouse(items[0].gameObject, "OnMouseDown");
+		Host.run(5f);
 		hinted(0, bin.transform.position);
 		items[0].GetComponent<SpriteRenderer>().sprite = null;
 		enter(bin, items[0]);

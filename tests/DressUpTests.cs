@@ -14,7 +14,7 @@ public class DressUpTests : Scene
 		alice.kinh = slots[0].gameObject; alice.vong = slots[1].gameObject; alice.mu = slots[2].gameObject;
 		alice.tui_left = slots[3].gameObject; alice.tui_right = slots[4].gameObject; alice.ao = slots[5].gameObject;
 		alice.giay = slots[6].gameObject; alice.tui_tay = slots[7].gameObject;
-		Host.frame(0.25f);
+		frame();
 	}
 
 	static Item_Carry item(paraGlobal.ITEM_TAG tag)
@@ -33,7 +33,7 @@ public class DressUpTests : Scene
 		add<Items_choiseMNG>();
 		Item_choise choise = add<Item_choise>();
 		choise.tag = paraGlobal.ITEM_TAG.ao;
-		Host.frame(0.25f);
+		frame();
 		Host.click(choise.gameObject);
 		for (int i = 0; i < 8; i++) Assert.Equal(i == 4, container.items[i].activeSelf);
 	}
@@ -50,7 +50,7 @@ public class DressUpTests : Scene
 		item_return_sprite source = add<item_return_sprite>(sprite("bag"));
 		source.carry = carry;
 		source.tag = paraGlobal.ITEM_TAG.tui_right;
-		Host.frame(0.25f);
+		frame();
 		Host.click(source.gameObject);
 		Item_Carry copy = GameObject.Find("carry(Clone)").GetComponent<Item_Carry>();
 		Assert.Equal(paraGlobal.ITEM_TAG.tui_right, copy.getTag());
@@ -72,9 +72,10 @@ public class DressUpTests : Scene
 	}
 
 	[Fact]
-	public void the_three_bag_slots_clear_each_other()
+	public void the_three_bag_slots_clear_each_other_and_no_particle_shows_while_particles_are_off()
 	{
 		character();
+		paraGlobal.EnableParticle = false;
 		enter(alice, item(paraGlobal.ITEM_TAG.tui_left));
 		enter(alice, item(paraGlobal.ITEM_TAG.tuitay));
 		Assert.Null(slots[3].sprite);
@@ -83,6 +84,7 @@ public class DressUpTests : Scene
 		enter(alice, item(paraGlobal.ITEM_TAG.tui_right));
 		Assert.Null(slots[7].sprite);
 		Assert.Equal("tui_right", slots[4].sprite.name);
+		Assert.False(shown("p0(Clone)"));
 	}
 
 	[Fact]
@@ -91,7 +93,7 @@ public class DressUpTests : Scene
 		managers();
 		item_set_sprite slot = add<item_set_sprite>(sprite("hat", "old"));
 		slot.tag = paraGlobal.ITEM_TAG.mu;
-		Host.frame(0.25f);
+		frame();
 		Item_Carry shoes = item(paraGlobal.ITEM_TAG.giay), hat = item(paraGlobal.ITEM_TAG.mu);
 		enter(slot, shoes);
 		Assert.Equal("old", slot.GetComponent<SpriteRenderer>().sprite.name);
@@ -108,12 +110,12 @@ public class DressUpTests : Scene
 	{
 		character();
 		alice.gameObject.AddComponent<DontDS>();
-		Host.frame(0.25f);
+		frame();
 		Application.LoadLevel("man2");
-		Host.frame(0.25f);
+		frame();
 		Assert.False(alice == null);
 		Application.LoadLevel(scene);
-		Host.frame(0.25f);
+		frame();
 		Assert.True(alice == null);
 	}
 
@@ -123,13 +125,13 @@ public class DressUpTests : Scene
 		GameObject dog = obj("dog"), other = obj("other");
 		dog.AddComponent<DontDS>();
 		dog.AddComponent<DogMan3>();
-		Host.frame(0.25f);
+		frame();
 		Application.LoadLevel("man5");
-		Host.frame(0.25f);
+		frame();
 		Assert.True(other == null);
 		Assert.NotNull(dog.GetComponent<DogMan3>());
 		Application.LoadLevel("man6");
-		Host.frame(0.25f);
+		frame();
 		at(new Vector3(-0.1f, -0.4f, 0), dog.transform.position);
 		Assert.Null(dog.GetComponent<DontDS>());
 		Assert.Null(dog.GetComponent<DogMan3>());

@@ -14,7 +14,7 @@ public class MenuTests : Scene
 		TermsOfUse accept = add<TermsOfUse>(obj("accept", terms));
 		accept.ok = true;
 		game.AddComponent<CheckRun>().intro = terms;
-		Host.frame(0.25f);
+		frame();
 		return accept;
 	}
 
@@ -49,7 +49,7 @@ public class MenuTests : Scene
 		GameObject g = obj();
 		AudioSource src = g.AddComponent<AudioSource>();
 		g.AddComponent<intro>();
-		Host.frame(0.25f);
+		frame();
 		Host.run(1.25f);
 		Assert.False(src.isPlaying);
 		Host.run(0.25f);
@@ -69,7 +69,7 @@ public class MenuTests : Scene
 		Assert.Equal(after, PlayerPrefs.GetInt("Level"));
 		Assert.Equal(3, PlayerPrefs.GetInt("Scene"));
 		Assert.Equal("", Application.loadedLevelName);
-		Host.frame(0.25f);
+		frame();
 		Assert.Equal("home", Application.loadedLevelName);
 	}
 
@@ -94,7 +94,7 @@ public class MenuTests : Scene
 		btn_loadScene b = add<btn_loadScene>();
 		b.scene = btn_loadScene.SCENE.GAME2;
 		paraGlobal.EnableParticle = false;
-		Host.frame(0.25f);
+		frame();
 		Host.mouse(b.gameObject, "OnMouseDown");
 		Assert.Equal(0.9f, b.transform.localScale.x, 3);
 		Host.mouse(b.gameObject, "OnMouseUp");
@@ -118,17 +118,17 @@ public class MenuTests : Scene
 		button.soundoff = obj("soundoff");
 		SoundBackground music = add<SoundBackground>();
 		music.source = music.gameObject.AddComponent<AudioSource>();
-		Host.frame(0.25f);
+		frame();
 		Assert.False(button.soundoff.activeSelf);
 		Assert.True(music.source.isPlaying);
 		Host.click(button.gameObject);
-		Host.frame(0.25f);
+		frame();
 		Assert.True(button.soundoff.activeSelf);
 		Assert.Equal(0f, AudioListener.volume);
 		Assert.Equal(1, PlayerPrefs.GetInt("Sound"));
 		Assert.False(music.source.isPlaying);
 		Host.click(button.gameObject);
-		Host.frame(0.25f);
+		frame();
 		Assert.Equal(1f, AudioListener.volume);
 		Assert.True(music.source.isPlaying);
 	}
@@ -155,16 +155,16 @@ public class MenuTests : Scene
 	{
 		add<Camera>();
 		CameraFollow follow = add<CameraFollow>();
-		Host.frame(0.25f);
+		frame();
 		Host.key(KeyCode.Escape);
-		Host.frame(0.25f);
+		frame();
 		Assert.Equal(1.6666666f, Camera.main.aspect);
 		follow.action = obj("exit");
 		Host.key(KeyCode.Escape);
-		Host.frame(0.25f);
+		frame();
 		Assert.False(follow.action.activeSelf);
 		Host.key(KeyCode.Escape);
-		Host.frame(0.25f);
+		frame();
 		Assert.True(follow.action.activeSelf);
 	}
 
@@ -177,7 +177,7 @@ public class MenuTests : Scene
 		d.sub.transform.localPosition = new Vector3(0, 5, 0);
 		d.checkbanner = true;
 		Admob.bannerShown = true;
-		Host.frame(0.25f);
+		frame();
 		Assert.Equal(0f, Time.timeScale);
 		Assert.True(AudioListener.pause);
 		Assert.False(Admob.bannerShown);
@@ -190,7 +190,7 @@ public class MenuTests : Scene
 		Assert.True(Admob.bannerShown);
 		d.checkShow = obj("shows");
 		root.SetActive(true);
-		Host.frame(0.25f);
+		frame();
 		root.SetActive(false);
 		Assert.False(Admob.bannerShown);
 	}
@@ -222,9 +222,9 @@ public class MenuTests : Scene
 		paraGlobal.enablePress = false;
 		Host.click(no.gameObject);
 		Assert.True(paraGlobal.enablePress);
-		Host.frame(0.25f);
+		frame();
 		Assert.True(popup.gameObject.activeSelf);
-		Host.frame(0.25f);
+		frame();
 		Assert.False(popup.gameObject.activeSelf);
 		Assert.Equal(1f, popup.transform.localScale.x, 3);
 		Host.click(add<btn_yes>().gameObject);
@@ -236,16 +236,16 @@ public class MenuTests : Scene
 	{
 		xmlBehavier promo = add<xmlBehavier>(sprite("promo"));
 		promo.texture = new Sprite[] { new Sprite("a"), new Sprite("b"), new Sprite("c") };
-		Host.frame(0.25f);
+		frame();
 		string[] url = (string[])typeof(xmlBehavier).GetField("url", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(promo);
 		for (int i = 1; i <= 3; i++)
 		{
 			Host.key(KeyCode.Escape);
-			Host.frame(0.25f);
+			frame();
 			Assert.Same(promo.texture[i % 3], promo.GetComponent<SpriteRenderer>().sprite);
 		}
 		Host.key(KeyCode.Escape);
-		Host.frame(0.25f);
+		frame();
 		Host.click(promo.gameObject);
 		Assert.Equal(url[1], Application.openedURL);
 	}

@@ -12,11 +12,9 @@ public class RestTests : Scene
 		g.transform.localPosition = new Vector3(1, 1, 0);
 		g.AddComponent<MoveIn>();
 		menuBase menu = g.AddComponent<menuBase>();
-		menu.bg = obj("bg");
-		menu.bg.SetActive(false);
-		menu.star = new GameObject[] { obj("s0"), obj("s1"), obj("s2") };
-		foreach (GameObject s in menu.star) s.SetActive(false);
-		Host.frame(0.25f);
+		menu.bg = hidden("bg");
+		menu.star = new GameObject[] { hidden("s0"), hidden("s1"), hidden("s2") };
+		frame();
 		Assert.True(menu.bg.activeSelf);
 		at(new Vector3(1, 11, 0), g.transform.localPosition);
 		for (int i = 0; i < 3; i++)
@@ -29,7 +27,7 @@ public class RestTests : Scene
 		at(new Vector3(1, 1, 0), g.transform.localPosition);
 		starShow star = add<starShow>(sprite("star"));
 		star.sprite = new Sprite[] { new Sprite("off"), new Sprite("on") };
-		Host.frame(0.25f);
+		frame();
 		star.show();
 		Assert.Equal("on", star.GetComponent<SpriteRenderer>().sprite.name);
 	}
@@ -58,7 +56,7 @@ public class RestTests : Scene
 		move item = add<move>();
 		item.vitri = item.transform;
 		item.transform.position = new Vector3(1, 2, 5);
-		Host.frame(0.25f);
+		frame();
 		Host.mouse(item.gameObject, "OnMouseDown");
 		Host.drag(item.gameObject, new Vector3(3, 4, 0));
 		at(new Vector3(3, 4, 5), item.transform.position);
@@ -79,7 +77,7 @@ public class RestTests : Scene
 		life.time = time;
 		Host.run(after);
 		Assert.False(life == null);
-		Host.frame(0.25f);
+		frame();
 		Assert.True(life == null);
 	}
 
@@ -90,7 +88,7 @@ public class RestTests : Scene
 		DestroyArea area = add<DestroyArea>();
 		GameObject rock = add<BoxCollider2D>(obj("rock")).gameObject, bird = add<BoxCollider2D>(obj("bird")).gameObject;
 		rock.layer = 8;
-		Host.frame(0.25f);
+		frame();
 		enter(area, rock.transform);
 		enter(area, bird.transform);
 		Assert.False(rock.activeSelf);
@@ -101,14 +99,14 @@ public class RestTests : Scene
 	public void tween_scales_over_a_second_and_manager_adds_to_the_score()
 	{
 		Tween tween = add<Tween>();
-		Host.frame(0.25f);
+		frame();
 		Tween.current.ScaleTo(tween.transform, new Vector3(2, 2, 2), EaseType.EaseOutBounce);
 		Host.run(0.75f);
 		Assert.NotEqual(2f, tween.transform.localScale.x);
 		Host.run(0.25f);
 		at(new Vector3(2, 2, 2), tween.transform.localScale);
 		Manager score = add<Manager>();
-		Host.frame(0.25f);
+		frame();
 		Manager.current.addScore(5);
 		Assert.Equal(128, score.getScore());
 	}
@@ -131,11 +129,11 @@ public class RestTests : Scene
 		fade.colliderWithTag = "sponge";
 		GameObject sponge = add<BoxCollider2D>(obj("sponge")).gameObject, hand = add<BoxCollider2D>(obj("hand")).gameObject;
 		sponge.tag = "sponge";
-		Host.frame(0.25f);
+		frame();
 		for (int i = 0; i < 4; i++)
 		{
 			fade.gameObject.SendMessage("OnTriggerStay2D", (i % 2 == 0 ? sponge : hand).collider2D);
-			Host.frame(0.25f);
+			frame();
 		}
 		Assert.Equal(half, fade.GetComponent<SpriteRenderer>().material.color.a, 3);
 		Assert.Equal(0, fade.finished);

@@ -29,6 +29,15 @@ public abstract class Scene
 		return g;
 	}
 
+	protected static GameObject hidden(string name)
+	{
+		GameObject g = obj(name);
+		g.SetActive(false);
+		return g;
+	}
+
+	protected static void frame() { Host.frame(0.25f); }
+
 	/// <summary>A script on a new (or given) object with a collider, so that it takes clicks and triggers.</summary>
 	protected static T add<T>(GameObject g = null) where T : Component, new()
 	{
@@ -66,7 +75,7 @@ public abstract class Scene
 		audio.sounds = sounds;
 		hints = new GameObject[] { obj("hint0"), obj("hint1"), obj("hint2") };
 		add<HintController>().hint = hints;
-		Host.frame(0.25f);
+		frame();
 	}
 
 	protected void hinted(int style, Vector3 pos)
