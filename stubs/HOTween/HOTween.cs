@@ -1,7 +1,6 @@
 // Stand-in for the HOTween tween library: a small working replacement with only the calls the game makes,
 // written from those calls. Each frame of the engine stand-in moves the named Vector3 properties toward their
 // end values by the eased fraction, in unscaled time, then lands on them and calls the completion callbacks.
-using System;
 using System.Collections.Generic;
 using System.Reflection;
 using Holoville.HOTween.Core;

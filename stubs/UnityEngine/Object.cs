@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine (4.x API): its object model, with only the members the game's scripts call.
 // The engine is not rebuilt; frames, clicks and scene loads are the host's part, in Host.cs.
-using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -76,8 +76,10 @@ namespace UnityEngine
 		public void SendMessage(string methodName) { SendMessage(methodName, null); }
 		public void SendMessage(string methodName, object value)
 		{
-			foreach (Component c in components.ToArray()) Host.call(c, methodName, value);
+			foreach (MonoBehaviour b in scripts()) Host.call(b, methodName, value);
 		}
+
+		internal MonoBehaviour[] scripts() { return components.OfType<MonoBehaviour>().ToArray(); }
 
 		public static GameObject Find(string name) { return Host.objects.Find(g => g.name == name && Host.inScene(g)); }
 	}
