@@ -6,6 +6,7 @@ public class btn_sound : MonoBehaviour {
 	void Start () {
         // Reapplies the stored setting, so the icon and global volume match it after each scene
         // load.
+        paraGlobal.sound = PlayerPrefs.GetInt("Sound") == 0;
         if (!paraGlobal.sound)
         {
             soundoff.SetActive(true);

@@ -131,6 +131,15 @@ public class MenuTests : Scene
 		frame();
 		Assert.Equal(1f, AudioListener.volume);
 		Assert.True(music.source.isPlaying);
+		Host.click(button.gameObject);
+		// A restart keeps "Sound" at 1 while the statics start anew.
+		Host.reset();
+		paraGlobal.sound = true;
+		button = add<btn_sound>();
+		button.soundoff = obj("soundoff");
+		frame();
+		Assert.True(button.soundoff.activeSelf);
+		Assert.Equal(0f, AudioListener.volume);
 	}
 
 	[Theory]
