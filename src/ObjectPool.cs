@@ -1,10 +1,8 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 public class ObjectPool : MonoBehaviour {
 
 	public static ObjectPool current;
-	List<GameObject> pool = new List<GameObject>();
 
 	// Use this for initialization
 	void Start () {
@@ -16,10 +14,9 @@ public class ObjectPool : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Takes the object out of play and keeps it in the pool.
+	/// Takes the object out of play.
 	/// </summary>
 	public void PoolObject(GameObject obj){
 		obj.SetActive (false);
-		pool.Add (obj);
 	}
 }
