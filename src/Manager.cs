@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Manager : MonoBehaviour {
     public static Manager current;
-    private int score = 123;
+    private int score = 0;
     
 	// Use this for initialization
 	void Start () {

@@ -3,8 +3,14 @@ using UnityEngine;
 public class SoundBackground : MonoBehaviour {
 	public AudioSource source;
 	private bool checkPlay;
+	private static SoundBackground current;
 	void Awake(){
-		// Survives scene loads, so any copy placed in a later scene adds another player.
+		// The first player survives scene loads, and a copy in a scene loaded again removes itself.
+		if(current != null){
+			Destroy(gameObject);
+			return;
+		}
+		current = this;
 		DontDestroyOnLoad(gameObject);
 	}
 	// Use this for initialization

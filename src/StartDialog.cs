@@ -43,7 +43,7 @@ public class StartDialog : MonoBehaviour {
 		}
 		Time.timeScale = 0;
 		AudioListener.pause = true;
-		TweenParms parms = new TweenParms().Prop("localPosition", Vector3.zero).Ease(EaseType.EaseOutBounce);
+		TweenParms parms = new TweenParms().Prop("localPosition", Vector3.zero).Ease(EaseType.EaseOutBounce).UpdateType(UpdateType.TimeScaleIndependentUpdate);
         HOTween.To(sub.transform, 1f, parms).ApplyCallback(CallbackType.OnComplete, EnableBox);
 	}
 	

@@ -131,6 +131,7 @@ public class MenuTests : Scene
 		frame();
 		Assert.Equal(1f, AudioListener.volume);
 		Assert.True(music.source.isPlaying);
+		Assert.True(add<SoundBackground>() == null);
 		Host.click(button.gameObject);
 		// A restart keeps "Sound" at 1 while the statics start anew.
 		Host.reset();

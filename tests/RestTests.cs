@@ -108,7 +108,7 @@ public class RestTests : Scene
 		Manager score = add<Manager>();
 		frame();
 		Manager.current.addScore(5);
-		Assert.Equal(128, score.getScore());
+		Assert.Equal(5, score.getScore());
 	}
 
 	class Fade : CanTransItem

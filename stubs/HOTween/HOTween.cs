@@ -1,6 +1,6 @@
 // Stand-in for the HOTween tween library: a small working replacement with only the calls the game makes,
 // written from those calls. Each frame of the engine stand-in moves the named Vector3 properties toward their
-// end values by the eased fraction, in unscaled time, then lands on them and calls the completion callbacks.
+// end values by the eased fraction, in game time (unscaled for TimeScaleIndependentUpdate), then lands on them and calls the completion callbacks.
 using System.Collections.Generic;
 using System.Reflection;
 using Holoville.HOTween.Core;
@@ -20,14 +20,18 @@ namespace Holoville.HOTween
 
 	public enum CallbackType { OnComplete }
 
+	public enum UpdateType { Update, TimeScaleIndependentUpdate }
+
 	public class TweenParms
 	{
 		internal Dictionary<string, Vector3> props = new Dictionary<string, Vector3>();
 		internal EaseType ease;
+		internal UpdateType update;
 		internal TweenDelegate.TweenCallback complete;
 
 		public TweenParms Prop(string propName, object endValue) { props[propName] = (Vector3)endValue; return this; }
 		public TweenParms Ease(EaseType easeType) { ease = easeType; return this; }
+		public TweenParms UpdateType(UpdateType updateType) { update = updateType; return this; }
 		public TweenParms OnComplete(TweenDelegate.TweenCallback function) { complete += function; return this; }
 	}
 
@@ -59,11 +63,11 @@ namespace Holoville.HOTween
 		}
 
 		/// <summary>Advances the tween; true once it has ended (or its target is gone).</summary>
-		internal bool step(float dt)
+		internal bool step()
 		{
 			UnityEngine.Object o = target as UnityEngine.Object;
 			if (!ReferenceEquals(o, null) && o == null) return true;
-			elapsed += dt;
+			elapsed += parms.update == UpdateType.TimeScaleIndependentUpdate ? Time.unscaledDeltaTime : Time.deltaTime;
 			bool done = elapsed >= duration;
 			float k = done ? 1 : eased(parms.ease, elapsed / duration);
 			for (int i = 0; i < props.Count; i++)
@@ -119,7 +123,7 @@ namespace Holoville.HOTween
 
 		void Update()
 		{
-			foreach (Tweener t in tweens.ToArray()) if (t.step(Time.unscaledDeltaTime)) tweens.Remove(t);
+			foreach (Tweener t in tweens.ToArray()) if (t.step()) tweens.Remove(t);
 		}
 	}
 }
