@@ -11,21 +11,21 @@ public class Giotnuoc : MonoBehaviour {
 	void Start () {
 		render = GetComponent<SpriteRenderer> ();
 		// Starts fully transparent; at 60 fps a full fade-in takes about 100 frames.
-		Color f = render.material.color;
-		f.a = 0f;
-		render.material.color = f;
+		Color color = render.material.color;
+		color.a = 0f;
+		render.material.color = color;
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		if (isModan) {
-			Color f = render.material.color;
-			f.a = (f.a - 0.01f >= 0)? f.a - 0.01f : 0f;
-			render.material.color = f;
+			Color color = render.material.color;
+			color.a = (color.a - 0.01f >= 0)? color.a - 0.01f : 0f;
+			render.material.color = color;
 		} else if(!isModan) {
-			Color f = render.material.color;
-			f.a = (f.a + 0.01f <= 1)? f.a + 0.01f : 1f;
-			render.material.color = f ;
+			Color color = render.material.color;
+			color.a = (color.a + 0.01f <= 1)? color.a + 0.01f : 1f;
+			render.material.color = color ;
 		}
 	}
 }

@@ -4,7 +4,7 @@ public class XmlImage : MonoBehaviour {
 	public SpriteRenderer myXmlImage;
 	public bool isFirst;
 	
-	private TestConnect Testconnect;
+	private TestConnect testConnect;
 	private LoadXmlImage loadXmlImage;
 	/// <summary>
 	/// isFirst chooses between the plain pair and the End pair of sprite and id. Both paths need an
@@ -13,14 +13,14 @@ public class XmlImage : MonoBehaviour {
 	void Awake(){
 		if(isFirst){
 			loadXmlImage = GameObject.Find("LoadAdsApp").GetComponent<LoadXmlImage>();
-			Testconnect = GameObject.Find("LoadAdsApp").GetComponent<TestConnect>();
+			testConnect = GameObject.Find("LoadAdsApp").GetComponent<TestConnect>();
 			
 			// Hides itself when there is no internet or TestConnect reports not connected.
-			if(!Testconnect.InternetConnect() || !Testconnect.Connected){
+			if(!testConnect.InternetConnect() || !testConnect.Connected){
 				this.gameObject.SetActive(false);
 			}
 			
-			if(Testconnect.Connected){
+			if(testConnect.Connected){
 				// Shows only with both a sprite and a non-empty id; otherwise it stays hidden.
 				if(loadXmlImage.mySprite==null || loadXmlImage.GooglePlayId==string.Empty || loadXmlImage.GooglePlayId==null){
 					this.gameObject.SetActive(false);
@@ -30,13 +30,13 @@ public class XmlImage : MonoBehaviour {
 			}
 		}else{
 			loadXmlImage = GameObject.Find("LoadAdsApp").GetComponent<LoadXmlImage>();
-			Testconnect = GameObject.Find("LoadAdsApp").GetComponent<TestConnect>();
+			testConnect = GameObject.Find("LoadAdsApp").GetComponent<TestConnect>();
 			
-			if(!Testconnect.InternetConnect() || !Testconnect.Connected){
+			if(!testConnect.InternetConnect() || !testConnect.Connected){
 				this.gameObject.SetActive(false);
 			}
 			
-			if(Testconnect.Connected){
+			if(testConnect.Connected){
 				if(loadXmlImage.mySpriteEnd==null || loadXmlImage.GooglePlayIdEnd==string.Empty || loadXmlImage.GooglePlayIdEnd==null){
 					this.gameObject.SetActive(false);
 				}else{

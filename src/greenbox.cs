@@ -21,10 +21,10 @@ public class greenbox : MonoBehaviour {
 			colli.gameObject.SetActive(false);
 			boxContainer.current.CheckFull ();
 			// Spawns a falling copy showing the binned item's sprite.
-			GameObject ob =  (GameObject) Instantiate(rac,transform.position,Quaternion.identity);
-			greenitem iob =   colli.gameObject.GetComponent<greenitem>();
-			vutrac ov = ob.GetComponent<vutrac>();
-			ov.setSprite(iob.getSprite());
+			GameObject copy =  (GameObject) Instantiate(rac,transform.position,Quaternion.identity);
+			greenitem item =   colli.gameObject.GetComponent<greenitem>();
+			vutrac falling = copy.GetComponent<vutrac>();
+			falling.setSprite(item.getSprite());
 			Invoke ("getRac",0.7f);
 		}
 	}

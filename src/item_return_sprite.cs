@@ -25,13 +25,13 @@ public class item_return_sprite : MonoBehaviour {
 			render = GetComponent<SpriteRenderer>();		
 		}
 		GameObject obj = (GameObject)Instantiate(carry, this.transform.position, Quaternion.identity);
-		Item_Carry cor = obj.GetComponent<Item_Carry>();
-		cor.setTag (tag);
+		Item_Carry item = obj.GetComponent<Item_Carry>();
+		item.setTag (tag);
 		// sp_carry overrides the displayed sprite when set.
 		if (sp_carry == null) {
-			cor.setSprite(render.sprite);			
+			item.setSprite(render.sprite);			
 		}else {
-			cor.setSprite(sp_carry);		
+			item.setSprite(sp_carry);		
 		}
 
 		BigHero.current.sendTo (obj.transform, tag);

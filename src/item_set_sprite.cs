@@ -17,13 +17,13 @@ public class item_set_sprite : MonoBehaviour {
 	/// an Item_Carry.
 	/// </summary>
 	void OnTriggerEnter2D(Collider2D coli){
-		Item_Carry cos = coli.gameObject.GetComponent<Item_Carry> ();
-		if (cos.getTag () == tag) {
+		Item_Carry item = coli.gameObject.GetComponent<Item_Carry> ();
+		if (item.getTag () == tag) {
 			if (render == null) {
 				render = GetComponent<SpriteRenderer>();		
 			}
 
-			render.sprite = cos.getSprite();
+			render.sprite = item.getSprite();
 			GM.current.getParticle(0,this.gameObject.transform.position);
 			Destroy(coli.gameObject);
 		}

@@ -17,25 +17,25 @@ public class meo : MonoBehaviour {
 	}
 	void OnTriggerEnter2D(Collider2D coli){
 		if(coli.gameObject.tag==this.gameObject.tag){
-			ItemCarry _nom= coli.gameObject.GetComponent<ItemCarry>();
+			ItemCarry item= coli.gameObject.GetComponent<ItemCarry>();
 			HintController.current.hide ();
 			// Ids outside 0 to 4 do nothing. Id 2 only shows its object. Id 4 plays anni[2], so ob
 			// needs five entries and anni four.
-			if(_nom.getId()==0){
+			if(item.getId()==0){
 				ob[0].SetActive(true);
 				anni[0].enabled = true;
 				anni[0].Play("khanlau", -1, 0f);
-			}else if (_nom.getId()==1){
+			}else if (item.getId()==1){
 				ob[1].SetActive(true);
 				anni[1].enabled = true;
 				anni[1].Play("chaidau", -1, 0f);
-			}else if (_nom.getId()==2){
+			}else if (item.getId()==2){
 				ob[2].SetActive(true);
-			}else if (_nom.getId()==3){
+			}else if (item.getId()==3){
 				ob[3].SetActive(true);
 				anni[3].enabled = true;
 				anni[3].Play("bong_phan", -1, 0f);
-			}else if (_nom.getId()==4){
+			}else if (item.getId()==4){
 				ob[4].SetActive(true);
 				anni[2].enabled = true;
 				anni[2].Play("boikem", -1, 0f);

@@ -9,22 +9,22 @@ public class nuoc : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		render = GetComponent<SpriteRenderer>();
-		Color _myColor = render.material.color;
-		_myColor.a = 0;
-		render.material.color = _myColor;
+		Color color = render.material.color;
+		color.a = 0;
+		render.material.color = color;
 	}
 	// Update is called once per frame
 	void Update () {
 		if(isShow){
-			Color _myColor = render.material.color;
+			Color color = render.material.color;
 			// The alpha moves 0.01 per frame and is clamped to 0..1, so a full fade takes 100
 			// frames.
-			_myColor.a=_myColor.a-0.01f>=0?_myColor.a-0.01f:0;
-			render.material.color = _myColor;
+			color.a=color.a-0.01f>=0?color.a-0.01f:0;
+			render.material.color = color;
 		}else if(!isShow){
-			Color _myColor = render.material.color;
-			_myColor.a=_myColor.a+0.01f<=1?_myColor.a+0.01f:1;
-			render.material.color = _myColor;
+			Color color = render.material.color;
+			color.a=color.a+0.01f<=1?color.a+0.01f:1;
+			render.material.color = color;
 		}
 	}
 }
