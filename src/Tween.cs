@@ -18,12 +18,11 @@ public class Tween : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Tweens localScale to the given vector over one second; pos is used as a scale, not a
-	/// position.
+	/// Tweens localScale to the given scale over one second.
 	/// </summary>
-	public void ScaleTo(Transform trans , Vector3 pos , EaseType type){
+	public void ScaleTo(Transform trans , Vector3 scale , EaseType type){
 		TweenParms parms = new TweenParms ();
-		parms.Prop("localScale",pos);
+		parms.Prop("localScale",scale);
 		parms.Ease (type);
 		HOTween.To (trans, 1f, parms);
 	}
