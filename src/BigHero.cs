@@ -28,9 +28,8 @@ public class BigHero : MonoBehaviour {
 	/// </summary>
 	public void sendTo(Transform victim ,paraGlobal.ITEM_TAG tag){
 		
-		Vector3 pos =  Vector3.zero;
 		int i = paraGlobal.getID (scene, tag);
-		pos = alice_items [i].position;
+		Vector3 pos = alice_items [i].position;
 		
 		TweenParms param = new TweenParms ();
 		param.Prop("position",pos);

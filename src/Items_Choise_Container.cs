@@ -21,8 +21,7 @@ public class Items_Choise_Container : MonoBehaviour {
 	/// Activates only the item at the tag's slot index and hides all the others.
 	/// </summary>
 	public void getItems(paraGlobal.ITEM_TAG tag){
-		int n = 0;
-		n = paraGlobal.getID (scene, tag);
+		int n = paraGlobal.getID (scene, tag);
 		for (int i = 0; i < items.Length; i++) {
 			if(i != n ){
 				items[i].SetActive(false);

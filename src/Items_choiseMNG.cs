@@ -17,8 +17,7 @@ public class Items_choiseMNG : MonoBehaviour {
 		}
 	}
 	public void getAni(paraGlobal.ITEM_TAG tag){
-		int n = 0;
-		n= paraGlobal.getID (scene, tag);
+		int n = paraGlobal.getID (scene, tag);
 	}
 
 	public void getItems(){

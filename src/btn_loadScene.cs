@@ -17,23 +17,23 @@ public class btn_loadScene : btn_click_effect
     {
         switch (scene)
         {
-            case btn_loadScene.SCENE.HOME:
+            case SCENE.HOME:
                 strScene = "home";
                 break;
 
-            case btn_loadScene.SCENE.CHOISE:
+            case SCENE.CHOISE:
                 strScene = "choise";
                 break;
 
-            case btn_loadScene.SCENE.GAME1:
+            case SCENE.GAME1:
                 strScene = "game1";
                 break;
 
-            case btn_loadScene.SCENE.GAME2:
+            case SCENE.GAME2:
                 strScene = "game2";
                 break;
 
-            case btn_loadScene.SCENE.GAME3:
+            case SCENE.GAME3:
                 strScene = "game3";
                 break;
         }
