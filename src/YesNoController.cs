@@ -18,7 +18,7 @@ public class YesNoController : MonoBehaviour {
 	}
 	
 	void OnMouseExit(){
-		this.transform.localScale = new Vector3(1f,1f ,1);
+		this.transform.localScale = Vector3.one;
 	}
 	
 	void OnMouseUpAsButton(){
@@ -27,7 +27,7 @@ public class YesNoController : MonoBehaviour {
 		}else{
 			No();
 		}
-		this.transform.localScale = new Vector3(1,1,1);
+		this.transform.localScale = Vector3.one;
 	}
 	
 	void Yes(){
